@@ -1,0 +1,10 @@
+namespace GoogleMobileAds.Api
+{
+    public enum Gender
+    {
+        /// <summary>
+        /// Unknown comes first, so it is the enum's default value.
+        /// </summary>
+        Unknown, Male, Female
+    }
+}
