@@ -143,10 +143,6 @@ namespace UnityEngine
 		{
 			return new Vector3(v.x * f, v.y * f, v.z * f);
 		}
-		public override string ToString ()
-		{
-			return "(" + x + ", " + y + ", " + z + ")";
-		}
 	}
 
 	public static class Random
