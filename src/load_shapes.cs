@@ -190,9 +190,9 @@ public class load_shapes : MonoBehaviour
 				Cards_EnableDisableColliders(true);
 				disable_everything = false;
 				Debug.Log("selected card" + game_textures[selected_card_number - 1].name);
-				// With four or fewer textures left, the whole set reloads, so pictures repeat only
-				// after the pool runs low.
-				if (all_textures.Length <= 4){
+				// With texture_count or fewer textures left, the whole set reloads, so pictures repeat
+				// only after the pool runs low.
+				if (all_textures.Length <= texture_count){
 					GameObject.Find("loading_icon").renderer.enabled = true;
 					all_textures = Resources.LoadAll(game_language+"/"+ theme_name+"/"+ set_name +"/images",typeof(Texture));
 					GameObject.Find("loading_icon").renderer.enabled = false;
