@@ -151,12 +151,12 @@ public class load_shapes : MonoBehaviour
 			StartCoroutine(game_code());		
 		}
 	}
-	void Cards_EnableDisableColliders(bool parameter){
+	void Cards_EnableDisableColliders(bool enable){
 		GameObject[] card_objects = GameObject.FindGameObjectsWithTag("card");
 		// The count comes from the tagged objects but indexes the cards array, so both must hold
 		// the same number of cards.
 		for (i=0;i<card_objects.Length;i++){
-			cards[i].collider.enabled = parameter;
+			cards[i].collider.enabled = enable;
 		}
 	}
 	/// <summary>
