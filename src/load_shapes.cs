@@ -246,7 +246,6 @@ public class load_shapes : MonoBehaviour
 /// </summary>
 public class show_level_title : MonoBehaviour
 {
-    private Object info_texture;
     private SpriteRenderer myRenderer;
 	// Use this for initialization
 	void Start ()
@@ -261,8 +260,6 @@ public class show_level_title : MonoBehaviour
 /// </summary>
 public class show_title : MonoBehaviour
 {
-    private Object info_texture;
-    
     private SpriteRenderer myRenderer;
     // Use this for initialization
     void Start ()
