@@ -38,7 +38,7 @@ public class load_shapes : MonoBehaviour
 		// texture_count textures or the card loop below runs past game_textures.
 		game_textures = all_textures.Take(texture_count).ToArray();
 
-		/* SORT BY NAME THEN LOAD IMAGES ONATO CARDS */
+		/* SORT BY NAME THEN LOAD IMAGES ONTO CARDS */
 		cards = GameObject.FindGameObjectsWithTag("card").OrderBy(go=> go.name).ToArray();
 		cards[0].transform.position = new Vector3(-1.5f,1f,0f);
 		cards[1].transform.position = new Vector3(1.2f,1f,0f);

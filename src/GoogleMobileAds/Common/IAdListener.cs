@@ -2,7 +2,7 @@ namespace GoogleMobileAds.Common
 {
     internal interface IAdListener
     {
-        // Called by a platform-specific ad client when an ad request has succesfully loaded an ad.
+        // Called by a platform-specific ad client when an ad request has successfully loaded an ad.
         void FireAdLoaded();
 
         // Called by a platform-specific ad client when an ad request fails to load an ad.
